@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Heart slot 1 shown only when it holds a black heart.
+/// </summary>
+public class BlackHeartSlot1 : MonoBehaviour
+{
+    Life life;
+    // Start is called before the first frame update
+    void Start()
+    {
+        life = FindObjectOfType<Life>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Zero scale hides the sprite without disabling the object.
+        if (life.life >= 1 && life.isBlack[0])
+        {
+            gameObject.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
+        }
+        else
+        {
+            gameObject.transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Heart slot 3 shown only when it holds a black heart.
+/// </summary>
+public class BlackHeartSlot3 : MonoBehaviour
+{
+    Life life;
+    // Start is called before the first frame update
+    void Start()
+    {
+        life = FindObjectOfType<Life>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Visible only with three or more hearts and slot 3 black; hidden by zero scale otherwise.
+        if (life.life >= 3 && life.isBlack[2])
+        {
+            gameObject.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
+        }
+        else
+        {
+            gameObject.transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+    }
+}

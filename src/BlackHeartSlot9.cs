@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Heart slot 9 shown only when it holds a black heart.
+/// </summary>
+public class BlackHeartSlot9 : MonoBehaviour
+{
+    Life life;
+    // Start is called before the first frame update
+    void Start()
+    {
+        life = FindObjectOfType<Life>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Visible only with nine or more hearts and slot 9 black; hidden by zero scale otherwise.
+        if (life.life >= 9 && life.isBlack[8])
+        {
+            gameObject.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
+        }
+        else
+        {
+            gameObject.transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+    }
+}

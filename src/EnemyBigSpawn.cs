@@ -1,0 +1,53 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawner for large enemies, starting at a score of 800 with attempts every 4 seconds.
+/// </summary>
+public class EnemyBigSpawn : MonoBehaviour
+{
+    Score score;
+    public GameObject big;
+    EnemySpawn useutime;
+    float enemy2SpawnTime;
+    PlayerController player;
+    // Start is called before the first frame update
+    void Start()
+    {
+        score = FindObjectOfType<Score>();
+        useutime = FindObjectOfType<EnemySpawn>();
+        player = FindObjectOfType<PlayerController>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // The timer syncs only if the score equals exactly 800; a jump past it makes the spawner
+        // catch up frame by frame.
+        if (score.score == 800)
+        {
+            enemy2SpawnTime = useutime.uTime;
+        }
+        if (score.score >= 800)
+        {
+
+            // Uses the shared EnemySpawn clock, which stops advancing only when that object is
+            // gone.
+            if (player.isAlive && useutime.uTime > enemy2SpawnTime)
+            {
+                enemy2SpawnTime += 4f;
+                Vector3 pos;
+                pos = new Vector3();
+                pos.x = Random.Range(-12f, 12f);
+                pos.y = Random.Range(-7f, 7f);
+                pos.z = 0;
+                // Positions within 5 units are dropped instead of redrawn, so some attempts spawn
+                // nothing.
+                if (Vector3.Distance(transform.position, pos) > 5)
+                {
+                    Instantiate(big, pos, transform.rotation);
+                }
+
+            }
+        }
+    }
+}
