@@ -21,9 +21,9 @@ public class Enemy2Spawn : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Exact equality: the timer syncs only if the score lands on 400; skipping past it leaves
-        // the timer at 0, so the spawner catches up with one spawn per frame.
-        if (score.score == 400)
+        // The timer follows the clock below 400: the first tougher enemy comes as soon as the score
+        // reaches 400, even by jumping past it, then one every 2.5 seconds.
+        if (score.score < 400)
         {
             enemy2SpawnTime = useutime.uTime;
         }

@@ -21,9 +21,9 @@ public class EnemyBigSpawn : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The timer syncs only if the score equals exactly 800; a jump past it makes the spawner
-        // catch up frame by frame.
-        if (score.score == 800)
+        // The timer follows the clock below 800: the first big enemy comes as soon as the score
+        // reaches 800, even by jumping past it, then one every 4 seconds.
+        if (score.score < 800)
         {
             enemy2SpawnTime = useutime.uTime;
         }
