@@ -1,11 +1,11 @@
 using System;
-using Object = UnityEngine.Object;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
 
 /// <summary>
 /// The host program: does the engine's part for Brush! and no more. It builds the scenes in code,

@@ -18,7 +18,7 @@ public class CamaraController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (alife.life == 0)
+        if (alife.life <= 0)
         {
             // Never reset here, so the red stays until the scene reloads.
             camera.backgroundColor = Color.red;

@@ -6,7 +6,7 @@ public class Life : MonoBehaviour
 {
     public bool[] isBlack;
     /// <summary>
-    /// Starts at two; PlayerController dies when this reaches exactly zero.
+    /// Starts at two; PlayerController dies when this reaches zero or below.
     /// </summary>
     public int life = 2;
 

@@ -40,7 +40,7 @@ public class PlayerController : MonoBehaviour
             
 
         }
-        if (alife.life == 0)
+        if (alife.life <= 0)
         {
             Die();
         }

@@ -66,8 +66,10 @@ public class HitTests
     {
         Game game = Play.Brush();
         Play.Find<Life>().life = 1;
+        // Two enemies reach the centre in the same frame.
         Play.Put(Play.Enemy, 0.6f, 0);
-        Assert.EndsWith(" panel=shown music=off sounds=over,hitPlayer", Play.Frames(game, 2));
+        Play.Put(Play.Enemy, -0.6f, 0);
+        Assert.EndsWith(" background=red panel=shown music=off sounds=over,hitPlayer,hitPlayer", Play.Frames(game, 2));
     }
 
     [Fact]

@@ -26,10 +26,10 @@ public class MenuTests
         Game game = new Game();
         game.Command("wait 3.1");
         Transform title = Play.Find<titilemove>().transform, logo = Play.Find<SpinRotator>().transform;
-        float x = title.position.x, turn = logo.rotation.eulerAngles.z;
+        float x = title.position.x, turn = Play.Turn(logo);
         game.Command("wait 1");
         Assert.Equal(x - 3, title.position.x, 2);
-        Assert.Equal(turn + 70, logo.rotation.eulerAngles.z, 2);
+        Assert.Equal(turn + 70, Play.Turn(logo), 2);
 
         string line = game.Command("press gamestart");
         Assert.StartsWith("Brush! ", line);

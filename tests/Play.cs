@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using UnityEngine;
 using Xunit;
@@ -42,6 +43,13 @@ static class Play
     public static GameObject Put(GameObject prefab, float x, float y)
     {
         return Object.Instantiate(prefab, new Vector3(x, y, 0), new Quaternion());
+    }
+
+    // How far it has turned about the centre, counterclockwise from 0 to 360 degrees.
+    public static float Turn(Transform transform)
+    {
+        Vector3 up = transform.rotation * new Vector3(0, 1, 0);
+        return (MathF.Atan2(-up.x, up.y) * 180 / MathF.PI + 360) % 360;
     }
 
     // Places it on the brush, 2 units out from the centre.

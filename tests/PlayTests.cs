@@ -6,7 +6,7 @@ public class PlayTests
 {
     static float Turn()
     {
-        return Play.Find<PlayerController>().transform.rotation.eulerAngles.z;
+        return Play.Turn(Play.Find<PlayerController>().transform);
     }
 
     // Degrees turned in one second of play, counterclockwise.

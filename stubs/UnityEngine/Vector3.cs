@@ -16,7 +16,7 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
         public Vector3 normalized => magnitude > 1e-5f ? this * (1 / magnitude) : new Vector3();
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -33,8 +33,6 @@ namespace UnityEngine
     public struct Quaternion
     {
         internal float angle;
-
-        public Vector3 eulerAngles => new Vector3(0, 0, (angle % 360 + 360) % 360);
 
         public static Vector3 operator *(Quaternion rotation, Vector3 point)
         {
