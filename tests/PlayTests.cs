@@ -10,10 +10,9 @@ public class PlayTests
     }
 
     // Degrees turned in one second of play, counterclockwise.
-    static float TurnInOneSecond(Game game, string command = "wait 1")
+    static float TurnInOneSecond(Game game)
     {
         float before = Turn();
-        game.Command(command);
         game.Command("wait 1");
         return ((Turn() - before) % 360 + 360) % 360;
     }
@@ -22,19 +21,17 @@ public class PlayTests
     public void BrushSpinsFasterWithScore()
     {
         Game game = Play.Brush();
-        Assert.Equal(60, TurnInOneSecond(game, "wait 0"), 1);
+        Assert.Equal(60, TurnInOneSecond(game), 1);
         Play.Find<Score>().score = 200;
-        Assert.Equal(90, TurnInOneSecond(game, "wait 0"), 1);
+        Assert.Equal(90, TurnInOneSecond(game), 1);
     }
 
     [Fact]
     public void ClickReversesTheSpin()
     {
         Game game = Play.Brush();
-        float before = Turn();
         game.Command("click");
-        game.Command("wait 1");
-        Assert.Equal(360 - 61, ((Turn() - before) % 360 + 360) % 360, 1);
+        Assert.Equal(360 - 60, TurnInOneSecond(game), 1);
     }
 
     [Fact]
@@ -42,10 +39,10 @@ public class PlayTests
     {
         Game game = Play.Brush();
         Play.Find<Score>().score = 500;
-        Assert.Equal(120, TurnInOneSecond(game, "wait 0"), 1);
+        Assert.Equal(120, TurnInOneSecond(game), 1);
         Play.Find<Life>().life = 0;
         game.Command("wait 0.1");
-        Assert.Equal(0, TurnInOneSecond(game, "wait 0"), 1);
+        Assert.Equal(0, TurnInOneSecond(game), 1);
     }
 
     [Fact]
