@@ -115,13 +115,12 @@ namespace UnityEngine
                     }
                     else if (touching.Add(pair))
                     {
-                        foreach (MonoBehaviour script in Scripts(new[] { pair.a.gameObject }).ToList())
+                        foreach ((Collider2D self, Collider2D other) in new[] { pair, (pair.b, pair.a) })
                         {
-                            Call(script, "OnTriggerEnter2D", pair.b);
-                        }
-                        foreach (MonoBehaviour script in Scripts(new[] { pair.b.gameObject }).ToList())
-                        {
-                            Call(script, "OnTriggerEnter2D", pair.a);
+                            foreach (MonoBehaviour script in Scripts(new[] { self.gameObject }).ToList())
+                            {
+                                Call(script, "OnTriggerEnter2D", other);
+                            }
                         }
                     }
                 }
