@@ -8,7 +8,7 @@ public class EnemyBigSpawn : MonoBehaviour
     Score score;
     public GameObject big;
     EnemySpawn useutime;
-    float enemy2SpawnTime;
+    float bigSpawnTime;
     PlayerController player;
     // Start is called before the first frame update
     void Start()
@@ -25,16 +25,16 @@ public class EnemyBigSpawn : MonoBehaviour
         // reaches 800, even by jumping past it, then one every 4 seconds.
         if (score.score < 800)
         {
-            enemy2SpawnTime = useutime.uTime;
+            bigSpawnTime = useutime.uTime;
         }
         if (score.score >= 800)
         {
 
             // Uses the shared EnemySpawn clock, which stops advancing only when that object is
             // gone.
-            if (player.isAlive && useutime.uTime > enemy2SpawnTime)
+            if (player.isAlive && useutime.uTime > bigSpawnTime)
             {
-                enemy2SpawnTime += 4f;
+                bigSpawnTime += 4f;
                 Vector3 pos;
                 pos = new Vector3();
                 pos.x = Random.Range(-12f, 12f);
