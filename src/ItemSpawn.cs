@@ -43,9 +43,9 @@ public class ItemSpawn : MonoBehaviour
             rdPos.y = Random.Range(-4f, 4f);
             rdPos.z = 0;
             itemSpawnTime += itemSpawnColdDownTime;
-            // Assumes item holds five prefabs; the int Range upper bound is exclusive, so indices
+            // The int Range upper bound is exclusive, so one of the five prefabs is picked, indices
             // 0 to 4.
-            Instantiate(item[Random.Range(0, 5)], rdPos, transform.rotation);
+            Instantiate(item[Random.Range(0, item.Length)], rdPos, transform.rotation);
         }
     }
 }

@@ -15,7 +15,7 @@ public class Life : MonoBehaviour
     {
         // One flag per life slot, so ten is the most lives RedHeartcol allows.
         isBlack = new bool[10];
-        for (int i = 0;i < 10;i++)
+        for (int i = 0;i < isBlack.Length;i++)
         {
             isBlack[i] = false;
         }
